@@ -663,7 +663,7 @@ namespace Telmelia
 			// 
 			AllowDrop = true;
 			AutoScaleDimensions = new SizeF(6F, 12F);
-			AutoScaleMode = AutoScaleMode.Font;
+			AutoScaleMode = AutoScaleMode.None;
 			BackColor = Color.FromArgb(45, 45, 45);
 			ClientSize = new Size(934, 539);
 			Controls.Add(button14);

@@ -1,0 +1,75 @@
+// Replacement for XunleiHelper's Torrent: reads a .torrent file (bencode) and gives its tracker address.
+using System;
+using System.IO;
+using System.Text;
+
+namespace XunleiHelper
+{
+	public class Torrent
+	{
+		private readonly byte[] data;
+		private int position;
+
+		public Torrent(string fileName)
+		{
+			data = File.ReadAllBytes(fileName);
+			if (data.Length == 0 || data[0] != 'd')
+			{
+				throw new InvalidDataException("A torrent file is a bencoded dictionary.");
+			}
+			position = 1;
+			while (data[position] != 'e')
+			{
+				string key = ReadString();
+				if (key == "announce")
+				{
+					Announce = ReadString();
+				}
+				else
+				{
+					Skip();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The root dictionary's "announce" string; null when the file has none.
+		/// </summary>
+		public string Announce { get; }
+
+		private string ReadString()
+		{
+			int colon = Array.IndexOf(data, (byte)':', position);
+			int length = int.Parse(Encoding.ASCII.GetString(data, position, colon - position));
+			position = colon + 1 + length;
+			return Encoding.UTF8.GetString(data, colon + 1, length);
+		}
+
+		/// <summary>
+		/// Steps over one value: an integer, a list, a dictionary or a string.
+		/// </summary>
+		private void Skip()
+		{
+			switch ((char)data[position])
+			{
+				case 'i':
+					position = Array.IndexOf(data, (byte)'e', position) + 1;
+					break;
+
+				case 'l':
+				case 'd':
+					position++;
+					while (data[position] != 'e')
+					{
+						Skip();
+					}
+					position++;
+					break;
+
+				default:
+					ReadString();
+					break;
+			}
+		}
+	}
+}
