@@ -61,7 +61,10 @@ namespace CCWin.SkinControl
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
-			Parent.HandleCreated += (sender, args) => CreateHandle();
+			if (Parent != null)
+			{
+				Parent.HandleCreated += (sender, args) => CreateHandle();
+			}
 		}
 
 		/// <summary>
