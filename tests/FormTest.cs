@@ -80,6 +80,27 @@ namespace Telmelia.Tests
 		}
 
 		/// <summary>
+		/// Clicks the picture with the pointer, as a real X event; the player takes the focus.
+		/// </summary>
+		protected void ClickPlayer()
+		{
+			System.Drawing.Point point = Form.axPlayer1.PointToScreen(new System.Drawing.Point(20, 20));
+			System.Diagnostics.Process.Start("xdotool", $"mousemove {point.X} {point.Y} click 1").WaitForExit();
+			Pump(200);
+		}
+
+		/// <summary>
+		/// Presses a key as the message loop of Application.Run does (DoEvents leaves that step out): the
+		/// control with the focus gets it, and a dialog key that the control does not keep moves the focus.
+		/// </summary>
+		protected void Press(Keys key)
+		{
+			Control focused = Form.ActiveControl;
+			Message message = Message.Create(focused.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+			focused.PreProcessControlMessage(ref message);
+		}
+
+		/// <summary>
 		/// Acts on the next modal dialog once the caller's modal loop shows it.
 		/// </summary>
 		protected static void OnDialog(Action<Form> act)

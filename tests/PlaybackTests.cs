@@ -95,8 +95,8 @@ namespace Telmelia.Tests
 			Properties.Settings.Default.Fast_forward = 4000;
 			Start(Wav("a.wav", 30));
 			Until(() => Form.Spectrumstatus == 5);
-			Raise("button2_Click");
-			void Key(Keys key) => Call(Form, "axPlayer1_PreviewKeyDown", Player, new PreviewKeyDownEventArgs(key));
+			ClickPlayer();
+			Assert.Equal(3, Form.Spectrumstatus);
 
 			Control<SkinTrackBar>("skinTrackBar1").Value = 12000;
 			Raise("skinTrackBar1_Scroll");
@@ -106,20 +106,23 @@ namespace Telmelia.Tests
 			Assert.Equal(9000, Player.GetPosition());
 			Raise("button4_Click");
 			Assert.Equal(13000, Player.GetPosition());
-			Key(Keys.Left);
+			Press(Keys.Left);
 			Assert.Equal(3000, Player.GetPosition());
-			Key(Keys.Left);
+			Press(Keys.Left);
 			Raise("button3_Click");
 			Assert.Equal(0, Player.GetPosition());
-			Key(Keys.Right);
-			Key(Keys.Right);
+			Press(Keys.Right);
+			Assert.Equal(10000, Player.GetPosition());
+			Press(Keys.Right);
 			Assert.Equal(20000, Player.GetPosition());
 			Raise("button4_Click");
 			Raise("button4_Click");
 			Raise("button4_Click");
 			Assert.Equal(30000, Player.GetPosition());
-			Key(Keys.Right);
+			Press(Keys.Right);
 			Assert.Equal(30000, Player.GetPosition());
+			Press(Keys.Space);
+			Assert.Equal(5, Form.Spectrumstatus);
 		}
 
 		[Fact]

@@ -83,8 +83,8 @@ namespace Telmelia.Tests
 			Start();
 			var list = Control<SkinListBox>("skinListBox1");
 			Raise("button8_Click");
-			Until(() => list.Visible && list.Width == 270);
-			Assert.Equal(Form.Width - 270 - 1, list.Left);
+			// Mono may report the new left edge a few messages after the new width.
+			Until(() => list.Visible && list.Width == 270 && list.Left == Form.Width - 270 - 1);
 			Raise("button8_Click");
 			Until(() => !list.Visible);
 		}
@@ -103,7 +103,8 @@ namespace Telmelia.Tests
 			Cursor.Position = new Point(Form.Left + 10, Form.Top + 5);
 			Until(() => !Control<Button>("button2").Visible);
 
-			Call(Form, "axPlayer1_PreviewKeyDown", Form.axPlayer1, new PreviewKeyDownEventArgs(Keys.Escape));
+			ClickPlayer();
+			Press(Keys.Escape);
 			Assert.Equal(28, Form.axPlayer1.Top);
 			Assert.True(Control<Button>("button1").Visible && Control<Button>("button2").Visible);
 		}

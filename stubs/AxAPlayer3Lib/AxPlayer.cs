@@ -183,6 +183,11 @@ namespace AxAPlayer3Lib
 
 		public int GetVideoHeight() => videoHeight;
 
+		/// <summary>
+		/// The engine keeps the keys it is given while it has the focus, arrow keys included.
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData) => true;
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Draw(e.Graphics);
