@@ -501,22 +501,28 @@ namespace Telmelia
 					else if (playorder == 1)
 					{
 						// Loop order keeps the same selection, so the selection handler would not
-						// fire; the current item's file is reopened here directly.
+						// fire; the current item's file, or with no item selected the address that
+						// just ended, is reopened here directly.
+						string s = axPlayer1.GetConfig(4);
 						axPlayer1.Close();
-						StreamReader sRead = File.OpenText(列表路径 + "\\" + skinListBox1.Text + ".list");
-						string s = sRead.ReadLine();
+						if (skinListBox1.SelectedIndex != -1)
+						{
+							StreamReader sRead = File.OpenText(列表路径 + "\\" + skinListBox1.Text + ".list");
+							s = sRead.ReadLine();
+							sRead.Close();
+						}
 						axPlayer1.Open(s);
-						sRead.Close();
 						if (File.Exists(Path.GetDirectoryName(s) + "\\" + Path.GetFileNameWithoutExtension(s) + ".lrc"))
 						{
 							lrc(Path.GetDirectoryName(s) + "\\" + Path.GetFileNameWithoutExtension(s) + ".lrc");
 						}
 					}
-					else if (playorder == 2)
+					else if (playorder == 2 && skinListBox1.Items.Count > 0)
 					{
 						// Random order redraws until the index differs from the current one, and
 						// with a single item that item is replayed. With 3 items and item 1
-						// selected, draws of 1 are retried until 0 or 2 comes up.
+						// selected, draws of 1 are retried until 0 or 2 comes up. An empty list
+						// stops, as list order does after its last item.
 						var rd = new Random();
 						int i = rd.Next(0, skinListBox1.Items.Count);
 						while (i == skinListBox1.SelectedIndex && skinListBox1.Items.Count > 1)

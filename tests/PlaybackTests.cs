@@ -147,20 +147,32 @@ namespace Telmelia.Tests
 		[Fact]
 		public void PlayOrderButtonCyclesAndDecidesWhatPlaysAfterTheEnd()
 		{
-			Directory.CreateDirectory(ListDir);
-			foreach (string name in new[] { "a", "b", "c" })
-			{
-				File.WriteAllText(Path.Combine(ListDir, name + ".list"), Wav(name + ".wav", 0.4) + "\n");
-			}
-			Start();
 			var opened = new List<string>();
-			Player.OnStateChanged += (sender, e) =>
+			void Track() => Player.OnStateChanged += (sender, e) =>
 			{
 				if (e.nNewState == 5)
 				{
 					opened.Add(Path.GetFileName(Player.GetConfig(4)));
 				}
 			};
+
+			// Media from the command line and an empty playlist: loop order opens it again, random order stops.
+			Start(Wav("d.wav", 0.4));
+			Track();
+			Raise("button14_Click");
+			Until(() => opened.Count(name => name == "d.wav") == 2);
+			Raise("button14_Click");
+			Until(() => Form.Spectrumstatus == 0);
+			Raise("button14_Click");
+
+			Directory.CreateDirectory(ListDir);
+			foreach (string name in new[] { "a", "b", "c" })
+			{
+				File.WriteAllText(Path.Combine(ListDir, name + ".list"), Wav(name + ".wav", 0.4) + "\n");
+			}
+			Start();
+			opened.Clear();
+			Track();
 			var list = Control<SkinListBox>("skinListBox1");
 
 			list.SelectedIndex = 0;
