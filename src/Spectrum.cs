@@ -11,7 +11,7 @@ namespace Telmelia
 	/// <summary>
 	/// Draws the spectrum of the media that Form1 plays. Tag is the media path; while Form1's player state
 	/// is 4 or 5 a block of samples at Form1's position goes through an FFT and its magnitudes become bars.
-	/// WAV and MP3 files are read; another format draws no bars.
+	/// WAV and MP3 files, by path or file: URL, are read; another format or address draws no bars.
 	/// </summary>
 	public class Spectrum : Form
 	{
@@ -107,7 +107,13 @@ namespace Telmelia
 			source = null;
 			readAt = null;
 			openedPath = path;
-			switch (Path.GetExtension(path ?? "").ToLowerInvariant())
+			Array.Clear(bars, 0, BarCount);
+			Invalidate();
+			if (Uri.TryCreate(path, UriKind.Absolute, out Uri uri) && uri.IsFile)
+			{
+				path = uri.LocalPath;
+			}
+			switch (File.Exists(path) ? Path.GetExtension(path).ToLowerInvariant() : "")
 			{
 				case ".wav":
 					var wave = new WaveFileReader(path);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -161,6 +162,27 @@ namespace Telmelia.Tests
 			{
 				writer.Write((short)(12000 * Math.Sin(2 * Math.PI * frequency * i / rate)));
 			}
+			return path;
+		}
+
+		/// <summary>
+		/// Writes the headers of an AVI file with one video stream and no frames.
+		/// </summary>
+		protected string Avi(string name, int width, int height, int seconds)
+		{
+			static byte[] Chunk(string id, params byte[][] parts)
+			{
+				byte[] body = parts.SelectMany(part => part).ToArray();
+				return Encoding.ASCII.GetBytes(id).Concat(BitConverter.GetBytes(body.Length)).Concat(body).ToArray();
+			}
+			static byte[] Words(params int[] values) => values.SelectMany(BitConverter.GetBytes).ToArray();
+			byte[] Text(string text) => Encoding.ASCII.GetBytes(text);
+			byte[] mainHeader = Chunk("avih", Words(40000, 0, 0, 0, 25 * seconds, 0, 1, 0, width, height, 0, 0, 0, 0));
+			byte[] streamHeader = Chunk("strh", Text("vidsMJPG"), Words(0, 0, 0, 1, 25, 0, 25 * seconds, 0, 0, 0, 0, width | height << 16));
+			byte[] format = Chunk("strf", Words(40, width, height, 1 | 24 << 16), Text("MJPG"), Words(0, 0, 0, 0, 0));
+			byte[] file = Chunk("RIFF", Text("AVI "), Chunk("LIST", Text("hdrl"), mainHeader, Chunk("LIST", Text("strl"), streamHeader, format)), Chunk("LIST", Text("movi")));
+			string path = Path.Combine(Dir, name);
+			File.WriteAllBytes(path, file);
 			return path;
 		}
 	}

@@ -4,7 +4,6 @@ using Microsoft.WindowsAPICodePack.Taskbar;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -211,27 +210,6 @@ namespace Telmelia.Tests
 			Pump(300);
 			Assert.Equal(Player.GetPosition() * 100 / 4000, TaskbarManager.Instance.ProgressValue);
 			Assert.Equal(TaskbarProgressBarState.Paused, TaskbarManager.Instance.ProgressState);
-		}
-
-		/// <summary>
-		/// Writes the headers of an AVI file with one video stream and no frames.
-		/// </summary>
-		private string Avi(string name, int width, int height, int seconds)
-		{
-			static byte[] Chunk(string id, params byte[][] parts)
-			{
-				byte[] body = parts.SelectMany(part => part).ToArray();
-				return Encoding.ASCII.GetBytes(id).Concat(System.BitConverter.GetBytes(body.Length)).Concat(body).ToArray();
-			}
-			static byte[] Words(params int[] values) => values.SelectMany(System.BitConverter.GetBytes).ToArray();
-			byte[] Text(string text) => Encoding.ASCII.GetBytes(text);
-			byte[] mainHeader = Chunk("avih", Words(40000, 0, 0, 0, 25 * seconds, 0, 1, 0, width, height, 0, 0, 0, 0));
-			byte[] streamHeader = Chunk("strh", Text("vidsMJPG"), Words(0, 0, 0, 1, 25, 0, 25 * seconds, 0, 0, 0, 0, width | height << 16));
-			byte[] format = Chunk("strf", Words(40, width, height, 1 | 24 << 16), Text("MJPG"), Words(0, 0, 0, 0, 0));
-			byte[] file = Chunk("RIFF", Text("AVI "), Chunk("LIST", Text("hdrl"), mainHeader, Chunk("LIST", Text("strl"), streamHeader, format)), Chunk("LIST", Text("movi")));
-			string path = Path.Combine(Dir, name);
-			File.WriteAllBytes(path, file);
-			return path;
 		}
 	}
 }
