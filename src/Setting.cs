@@ -61,6 +61,9 @@ namespace Telmelia
 			AddRow("饱和度", saturation);
 			AddRow("色调", hue);
 			AddRow("歌词", lrcSample);
+			// The sample is as tall as the lyric font needs, over as many rows as that takes.
+			lrcSample.Height = Math.Max(lrcSample.Height, lrcSample.PreferredHeight);
+			rows += (lrcSample.Height + 5) / 32;
 			Button font = AddButton("字体", 110);
 			font.Click += (sender, e) =>
 			{

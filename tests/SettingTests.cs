@@ -14,7 +14,11 @@ namespace Telmelia.Tests
 			Raise("button13_Click");
 			Setting window = Application.OpenForms.OfType<Setting>().Last();
 			T Edit<T>(string name) => window.Controls.Find(name, true).OfType<T>().Single();
-			void Press(string text) => window.Controls.OfType<Button>().Single(button => button.Text == text).PerformClick();
+			Button ButtonWith(string text) => window.Controls.OfType<Button>().Single(button => button.Text == text);
+			void Press(string text) => ButtonWith(text).PerformClick();
+			// The lyric sample is tall enough for the default lyric font, and the buttons stand below it.
+			Label sample = Edit<Label>("lrcfont");
+			Assert.True(sample.Height >= sample.PreferredHeight && sample.Bottom < ButtonWith("字体").Top);
 			Edit<NumericUpDown>("Rewind").Value = 7;
 			Edit<NumericUpDown>("Fast_forward").Value = 9;
 			Edit<CheckBox>("Minimize_pause").Checked = true;

@@ -39,11 +39,16 @@ namespace Telmelia.Tests
 			var start = new ProcessStartInfo("mono", "\"" + typeof(Form1).Assembly.Location + "\"") { UseShellExecute = false };
 			start.EnvironmentVariables["XDG_DATA_HOME"] = Dir;
 			start.EnvironmentVariables["MONO_IOMAP"] = "all";
+			string title;
+			using (var form = new Form1(new string[0]))
+			{
+				title = form.Text;
+			}
 			using Process program = Process.Start(start);
 			// button1, the × at the right end of the title bar, is clicked once the window is there.
 			for (int i = 0; i < 30 && !program.WaitForExit(1000); i++)
 			{
-				Process.Start("xdotool", "search --name \"Selsanix player\" mousemove --window %1 910 14 click 1").WaitForExit();
+				Process.Start("xdotool", $"search --name \"{title}\" mousemove --window %1 910 14 click 1").WaitForExit();
 			}
 			Assert.True(program.HasExited);
 			Assert.Equal(0, program.ExitCode);
