@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -85,8 +87,8 @@ namespace Telmelia.Tests
 		/// </summary>
 		protected void ClickPlayer()
 		{
-			System.Drawing.Point point = Form.axPlayer1.PointToScreen(new System.Drawing.Point(20, 20));
-			System.Diagnostics.Process.Start("xdotool", $"mousemove {point.X} {point.Y} click 1").WaitForExit();
+			Point point = Form.axPlayer1.PointToScreen(new Point(20, 20));
+			Process.Start("xdotool", $"mousemove {point.X} {point.Y} click 1").WaitForExit();
 			Pump(200);
 		}
 
