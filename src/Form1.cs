@@ -1680,7 +1680,7 @@ namespace Telmelia
 			{
 				var torrent = new Torrent(od.FileName);
 				axPlayer1.Close();
-				axPlayer1.Open(torrent.Announce);
+				axPlayer1.Open(od.FileName);
 			}
 		}
 

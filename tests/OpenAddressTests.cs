@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Telmelia.Tests
@@ -6,14 +7,14 @@ namespace Telmelia.Tests
 	public class OpenAddressTests : FormTest
 	{
 		[Fact]
-		public void OpenBtHandsTheTorrentsAnnounceAddressToThePlayer()
+		public void OpenBtHandsTheTorrentFileNotItsTrackerToThePlayer()
 		{
 			string torrent = Path.Combine(Dir, "a.torrent");
 			File.WriteAllText(torrent, "d1:ald1:xi-3eel2:abee8:announce25:http://localhost:6969/ann4:infod6:lengthi5e4:name3:abcee");
 			Start();
 			ChooseFile(torrent);
-			Raise("打开BTToolStripMenuItem_Click");
-			Assert.Equal("http://localhost:6969/ann", Form.axPlayer1.GetConfig(4));
+			Control<ToolStripMenuItem>("打开BTToolStripMenuItem").PerformClick();
+			Assert.Equal(torrent, Form.axPlayer1.GetConfig(4));
 		}
 
 		[Fact]

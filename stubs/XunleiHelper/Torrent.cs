@@ -1,4 +1,4 @@
-// Replacement for XunleiHelper's Torrent: reads a .torrent file (bencode) and gives its tracker address.
+// Replacement for XunleiHelper's Torrent: reads a .torrent file (bencode), and fails on a file that is not one.
 using System;
 using System.IO;
 using System.Text;
@@ -20,22 +20,10 @@ namespace XunleiHelper
 			position = 1;
 			while (data[position] != 'e')
 			{
-				string key = ReadString();
-				if (key == "announce")
-				{
-					Announce = ReadString();
-				}
-				else
-				{
-					Skip();
-				}
+				ReadString();
+				Skip();
 			}
 		}
-
-		/// <summary>
-		/// The root dictionary's "announce" string; null when the file has none.
-		/// </summary>
-		public string Announce { get; }
 
 		private string ReadString()
 		{
