@@ -1194,7 +1194,7 @@ namespace Telmelia
 				}
 				minutes = Convert.ToInt32(totalSeconds) / 60;
 				seconds = Convert.ToInt32(totalSeconds) % 60;
-				minuteText = minutes.ToString();
+				minuteText = (minutes % 60).ToString();
 				secondText = seconds.ToString();
 				if (Regex.Matches(minuteText, @"\d").Count == 1)
 				{
@@ -1243,9 +1243,10 @@ namespace Telmelia
 				int j;
 				for (j = 0; j < lrctxtstr.Count; j++)
 				{
-					// Only the mm:ss tail of label9 is parsed, so "00:01:23" gives 83.0. With
-					// entries at 80.2 and 85.0 the loop stops at j = 1.
-					if (lrcyuan[j] - ((double.Parse(label9.Text.Substring(label9.Text.Length - 5, 2)) * 60) +
+					// label9's hh:mm:ss is parsed, so "00:01:23" gives 83.0. With entries at 80.2
+					// and 85.0 the loop stops at j = 1.
+					if (lrcyuan[j] - (double.Parse(label9.Text.Substring(0, 2)) * 3600 +
+									(double.Parse(label9.Text.Substring(label9.Text.Length - 5, 2)) * 60) +
 									double.Parse(label9.Text.Substring(label9.Text.Length - 2, 2) + ".0")) >
 						0)
 						break;
@@ -1272,7 +1273,7 @@ namespace Telmelia
 			string duration = dir.GetDetailsOf(item, 27) != "" ? dir.GetDetailsOf(item, 27) : "未知";
 			string size = dir.GetDetailsOf(item, 1) != "" ? dir.GetDetailsOf(item, 1) : "未知";
 			string type = dir.GetDetailsOf(item, 9) != "" ? dir.GetDetailsOf(item, 9) : "未知";
-			string bitrate = dir.GetDetailsOf(item, 22) != "" ? dir.GetDetailsOf(item, 22) : "未知";
+			string bitrate = dir.GetDetailsOf(item, 28) != "" ? dir.GetDetailsOf(item, 28) : "未知";
 			string comment = dir.GetDetailsOf(item, 24) != "" ? dir.GetDetailsOf(item, 24) : "未知";
 			message("名称: " + title + "\n\r艺术家: " + artist + "\n\r专辑: " + album + "\n\r时长: " + duration + "\n\r大小: " + size + "\n\r类型: " + type + "\n\r比特率: " + bitrate + "\n\r备注: " + comment, "媒体属性");
 		}

@@ -22,7 +22,7 @@ namespace Shell32
 		public FolderItem ParseName(string name) => new FolderItem(Path.Combine(path, name));
 
 		/// <summary>
-		/// Column 1 size, 9 type, 14 album, 20 artist, 21 title, 22 bit rate, 24 comment, 27 duration;
+		/// Column 1 size, 9 type, 14 album, 20 artist, 21 title, 24 comment, 27 duration, 28 bit rate;
 		/// "" where the file has no such value.
 		/// </summary>
 		public string GetDetailsOf(object item, int column)
@@ -49,9 +49,9 @@ namespace Shell32
 					14 => media.Tag.Album,
 					20 => media.Tag.JoinedPerformers,
 					21 => media.Tag.Title,
-					22 => media.Properties?.AudioBitrate > 0 ? media.Properties.AudioBitrate + "kbps" : "",
 					24 => media.Tag.Comment,
 					27 => media.Properties?.Duration > TimeSpan.Zero ? media.Properties.Duration.ToString(@"hh\:mm\:ss") : "",
+					28 => media.Properties?.AudioBitrate > 0 ? media.Properties.AudioBitrate + "kbps" : "",
 					_ => ""
 				};
 				return value ?? "";
