@@ -20,17 +20,18 @@ namespace XunleiHelper
 			position = 1;
 			while (data[position] != 'e')
 			{
-				ReadString();
+				SkipString();
 				Skip();
 			}
 		}
 
-		private string ReadString()
+		/// <summary>
+		/// Steps over one string: its length, a colon and that many bytes.
+		/// </summary>
+		private void SkipString()
 		{
 			int colon = Array.IndexOf(data, (byte)':', position);
-			int length = int.Parse(Encoding.ASCII.GetString(data, position, colon - position));
-			position = colon + 1 + length;
-			return Encoding.UTF8.GetString(data, colon + 1, length);
+			position = colon + 1 + int.Parse(Encoding.ASCII.GetString(data, position, colon - position));
 		}
 
 		/// <summary>
@@ -55,7 +56,7 @@ namespace XunleiHelper
 					break;
 
 				default:
-					ReadString();
+					SkipString();
 					break;
 			}
 		}
