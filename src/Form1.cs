@@ -154,16 +154,9 @@ namespace Telmelia
 			if (Directory.Exists(列表路径))
 			{
 				//判断程序所有路径下的文件夹是否存在，即list是否存在。
-				string list = null;
-				var theFolder = new DirectoryInfo(列表路径);
-				foreach (FileInfo NextFile in theFolder.GetFiles("*.list"))
+				foreach (FileInfo NextFile in new DirectoryInfo(列表路径).GetFiles("*.list"))
 				{
-					list = NextFile.FullName;
-					var SkinListBoxItem = new SkinListBoxItem
-					{
-						Text = Path.GetFileNameWithoutExtension(list)
-					};
-					skinListBox1.Items.Add(SkinListBoxItem);
+					skinListBox1.Items.Add(new SkinListBoxItem { Text = Path.GetFileNameWithoutExtension(NextFile.FullName) });
 				}
 			}
 			else
@@ -709,15 +702,13 @@ namespace Telmelia
 				button8.Image = Properties.Resources.展开1;
 				// The slide runs on a worker thread, and listvtrue and listvfalse marshal each
 				// step to the UI thread.
-				var time = new Thread(listvtrue);
-				time.Start();
+				new Thread(listvtrue).Start();
 				expand = true;
 			}
 			else
 			{
 				button8.Image = Properties.Resources.展开;
-				var time = new Thread(listvfalse);
-				time.Start();
+				new Thread(listvfalse).Start();
 				expand = false;
 			}
 		}
@@ -738,11 +729,7 @@ namespace Telmelia
 					var sWrite = new StreamWriter(new FileStream(列表路径 + "\\" + Path.GetFileNameWithoutExtension(file) + ".list", FileMode.OpenOrCreate, FileAccess.ReadWrite));
 					sWrite.WriteLine(file);
 					sWrite.Close();
-					var SkinListBoxItem = new SkinListBoxItem
-					{
-						Text = Path.GetFileNameWithoutExtension(file)
-					};
-					skinListBox1.Items.Add(SkinListBoxItem);
+					skinListBox1.Items.Add(new SkinListBoxItem { Text = Path.GetFileNameWithoutExtension(file) });
 				}
 			}
 		}
@@ -1124,11 +1111,7 @@ namespace Telmelia
 				var sWrite = new StreamWriter(new FileStream(列表路径 + "\\" + Path.GetFileNameWithoutExtension(file[i]) + ".list", FileMode.OpenOrCreate, FileAccess.ReadWrite));
 				sWrite.WriteLine(file[i]);
 				sWrite.Close();
-				var SkinListBoxItem = new SkinListBoxItem
-				{
-					Text = Path.GetFileNameWithoutExtension(file[i])
-				};
-				skinListBox1.Items.Add(SkinListBoxItem);
+				skinListBox1.Items.Add(new SkinListBoxItem { Text = Path.GetFileNameWithoutExtension(file[i]) });
 			}
 		}
 
@@ -1151,11 +1134,7 @@ namespace Telmelia
 				// sorted list box places the new name.
 				skinListBox1.Items.RemoveAt(skinListBox1.SelectedIndex);
 				skinListBox1.SelectedIndex = -1;
-				var SkinListBoxItem = new SkinListBoxItem
-				{
-					Text = s
-				};
-				skinListBox1.Items.Add(SkinListBoxItem);
+				skinListBox1.Items.Add(new SkinListBoxItem { Text = s });
 			}
 		}
 
@@ -1481,8 +1460,7 @@ namespace Telmelia
 				{
 					// Controls must be changed on the UI thread, so the worker thread calls lvt
 					// through Invoke.
-					var MyDelegate = new Telmelia.Form1.Delegate(lvt);
-					Invoke(MyDelegate, new object[] { i, false });
+					Invoke(new Delegate(lvt), new object[] { i, false });
 				}
 				else
 				{
@@ -1500,8 +1478,7 @@ namespace Telmelia
 			{
 				if (skinListBox1.InvokeRequired)
 				{
-					var MyDelegate = new Telmelia.Form1.Delegate(lvt);
-					Invoke(MyDelegate, new object[] { i, true });
+					Invoke(new Delegate(lvt), new object[] { i, true });
 				}
 				else
 				{
