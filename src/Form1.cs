@@ -1070,7 +1070,7 @@ namespace Telmelia
 			string[] file = (string[])e.Data.GetData(DataFormats.FileDrop);
 			// Only the first dropped file is played. Dropping onto the list instead adds every
 			// file.
-			string s = file.GetValue(0).ToString();
+			string s = file[0];
 			axPlayer1.Close();
 			axPlayer1.Open(s);
 
@@ -1155,7 +1155,7 @@ namespace Telmelia
 			int seconds;
 			foreach (var Word in Lrc.InitLrc(歌词目录).LrcWord)
 			{
-				text = Word.Value.ToString();
+				text = Word.Value;
 				// Worked example for key 83.5: strs[0] is "83" and fraction becomes "5", padded to
 				// "05". Minutes 1 gives "01", seconds 23 gives "23", and hours 0 gives "00".
 				var strs = Word.Key.ToString().Split('.');
