@@ -1117,18 +1117,18 @@ namespace Telmelia
 
 		private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string str2;
+			string path;
 			string s = Interaction.InputBox("", "修改该项名称", skinListBox1.Text, -1, -1);
 			// InputBox returns "" on cancel, so both a cancel and an unchanged name do nothing.
 			// Renaming deletes the old .list file and writes a new one with the same first line.
 			if (s != "" && s != skinListBox1.Text)
 			{
 				StreamReader sRead = File.OpenText(列表路径 + "\\" + skinListBox1.Text + ".list");
-				str2 = sRead.ReadLine();
+				path = sRead.ReadLine();
 				sRead.Close();
 				File.Delete(列表路径 + "\\" + skinListBox1.Text + ".list");
 				var sWrite = new StreamWriter(new FileStream(列表路径 + "\\" + s + ".list", FileMode.OpenOrCreate, FileAccess.ReadWrite));
-				sWrite.WriteLine(str2);
+				sWrite.WriteLine(path);
 				sWrite.Close();
 				// The item is removed and re-added rather than having its Text edited, so the
 				// sorted list box places the new name.
@@ -1295,7 +1295,7 @@ namespace Telmelia
 		/// <summary>
 		/// Its signature matches lvt, so lvt can be passed to Invoke.
 		/// </summary>
-		private delegate void Delegate(int vi, bool s);
+		private delegate void Delegate(int width, bool show);
 
 		private void btnPlayPause_Click(object sender, EventArgs e)
 		{
@@ -1363,14 +1363,14 @@ namespace Telmelia
 
 		private void message(string str, string bt, int h = 243, int w = 381)
 		{
-			var SkinForm = new HMessage
+			var messageForm = new HMessage
 			{
 				Text = "  " + bt,
 				Tag = str
 			};
-			SkinForm.Show();
-			SkinForm.Height = h;
-			SkinForm.Width = w;
+			messageForm.Show();
+			messageForm.Height = h;
+			messageForm.Width = w;
 		}
 
 		/// <summary>
